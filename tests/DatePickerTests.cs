@@ -51,6 +51,7 @@ namespace SilverLight_Date_Control.Tests
         [Fact]
         public void TextThatIsNoDateIsInvalidWithRedBorder()
         {
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
             DatePickerControl control = Start(page => { }).ucCustomDatePicker;
             control.Text = "31/02/2026";
             Assert.False(control.IsValidDate);

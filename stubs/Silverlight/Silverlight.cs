@@ -4,9 +4,6 @@ using System.Windows.Media;
 
 namespace System.Windows
 {
-    public delegate void StartupEventHandler(object sender, StartupEventArgs e);
-    public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
-
     public class StartupEventArgs : EventArgs { }
     public class RoutedEventArgs : EventArgs { }
 
@@ -18,7 +15,7 @@ namespace System.Windows
 
     public class Application
     {
-        public event StartupEventHandler Startup;
+        public event EventHandler<StartupEventArgs> Startup;
         public event EventHandler Exit;
         public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException;
 
@@ -52,8 +49,8 @@ namespace System.Windows
     {
         static UIElement focused;
 
-        public event RoutedEventHandler GotFocus;
-        public event RoutedEventHandler LostFocus;
+        public event EventHandler<RoutedEventArgs> GotFocus;
+        public event EventHandler<RoutedEventArgs> LostFocus;
 
         public void Focus()
         {
@@ -137,7 +134,7 @@ namespace System.Windows.Controls
     public class Button : Control
     {
         public object Content { get; set; }
-        public event RoutedEventHandler Click;
+        public event EventHandler<RoutedEventArgs> Click;
 
         public void OnClick()
         {

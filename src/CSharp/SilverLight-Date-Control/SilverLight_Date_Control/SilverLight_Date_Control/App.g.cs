@@ -4,7 +4,7 @@ namespace SilverLight_Date_Control
     {
         private void InitializeComponent()
         {
-            // App.xaml holds no resources: nothing to create.
+            // App.xaml holds no resources.
         }
     }
 }

@@ -28,7 +28,7 @@ namespace SilverLight_Date_Control
                 if (txtDateTimeValue.Text.Trim() != string.Empty && txtDateTimeValue.Text != strWaterMarkText)
                 {
                     DateTime dtResult = DateTime.Now;
-                    blnResult = DateTime.TryParse(txtDateTimeValue.Text, out dtResult);
+                    blnResult = DateTime.TryParseExact(txtDateTimeValue.Text, CustomFormat, null, DateTimeStyles.None, out dtResult) || DateTime.TryParse(txtDateTimeValue.Text, out dtResult);
                     if (!blnResult)
                         txtDateTimeValue.BorderBrush = new SolidColorBrush(Colors.Red);
                     else
