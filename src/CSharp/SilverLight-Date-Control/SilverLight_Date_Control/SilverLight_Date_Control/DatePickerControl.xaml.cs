@@ -73,8 +73,7 @@ namespace SilverLight_Date_Control
                 {
                     DateTime dtConvertedValue = new DateTime();
                     string strDateFormat = "ddMMyyyy";
-                    CultureInfo cIprovider = CultureInfo.InvariantCulture;
-                    if (DateTime.TryParseExact(txtDateTimeValue.Text, strDateFormat, cIprovider, DateTimeStyles.None, out dtConvertedValue))
+                    if (DateTime.TryParseExact(txtDateTimeValue.Text, strDateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out dtConvertedValue))
                         txtDateTimeValue.Text = dtConvertedValue.ToString(CustomFormat);
                 }
             }
